@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class gameOverHud : MonoBehaviour {
+
+	public void Main () {
+	}
+	
+}
