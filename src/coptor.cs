@@ -31,7 +31,7 @@ public class coptor : UnityEngine.MonoBehaviour
     public coptor()
     {
         this.blastSpeed = 5;
-        this.throwing = true;
+        this.throwing = false;
         this.attack = 1;
         this.angle = 35;
         this.fuel = 100f;

@@ -191,6 +191,7 @@ public class scoreKeeper : MonoBehaviour
         // If no saved high exists for this level, the inspector value of stageHigh is kept.
         stageHigh = PlayerPrefs.GetInt("levelhigh" + level, stageHigh);
         stageHighTEXT.text = "High " + stageHigh;
+        InvokeRepeating("scoreTime", 1, 1);
     }
 
     public virtual void scoreTime()

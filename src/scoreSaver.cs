@@ -91,5 +91,9 @@ public class scoreSaver : MonoBehaviour
 
 	public virtual void saveScores()
 	{
+		HeyzapLib.submitScore(c1 + string.Empty, c1 + " points", "YOUR_LEADERBOARD_ID");
+		HeyzapLib.submitScore(c2 + string.Empty, c2 + " points", "YOUR_LEADERBOARD_ID");
+		HeyzapLib.submitScore(c3 + string.Empty, c3 + " points", "YOUR_LEADERBOARD_ID");
+		HeyzapLib.submitScore(c4 + string.Empty, c4 + " points", "YOUR_LEADERBOARD_ID");
 	}
 }
