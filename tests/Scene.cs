@@ -20,4 +20,16 @@ public abstract class Scene
         player.tag = "Player";
         return player;
     }
+
+    /// <summary>The player "dude" with its controller and scoreKeeper, and the tweens its popup and end buttons play.</summary>
+    protected static scoreKeeper Keeper()
+    {
+        GameObject player = Player();
+        scoreKeeper keeper = player.AddComponent<scoreKeeper>();
+        keeper.controller = Engine.Wire(player.AddComponent<PlatformController>());
+        Engine.Wire(keeper);
+        foreach (string name in new[] { "rotateIn", "scaleIn", "scaleOut" }) keeper.mult_popup.AddComponent<iTweenEvent>().tweenName = name;
+        keeper.buttonsEnd.AddComponent<iTweenEvent>().tweenName = "in";
+        return keeper;
+    }
 }
