@@ -57,7 +57,7 @@ public class SwipeControl : MonoBehaviour
         }
         if (dragging && Input.GetMouseButton(0))
             currentValue = Mathf.Clamp(dragStartValue + (int)((dragStartX - point.x) / partWidth), 0, maxValue);
-        if (!Input.GetMouseButton(0)) dragging = false;
+        if (Input.GetMouseButtonUp(0)) dragging = false;
         smoothValue = Mathf.Lerp(smoothValue, currentValue, Time.deltaTime * 5);
     }
 }

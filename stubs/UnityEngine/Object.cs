@@ -79,7 +79,7 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelf = value;
-            if (!value) Engine.Stop(this);
+            if (!value) Engine.StopInactive();
         }
 
         public void SetActiveRecursively(bool state)
@@ -95,8 +95,6 @@ namespace UnityEngine
             foreach (Component c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
             return null;
         }
-
-        public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 
         public Component AddComponent(Type type)
         {
@@ -173,7 +171,6 @@ namespace UnityEngine
         public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
         public bool CompareTag(string tag) { return gameObject.CompareTag(tag); }
         public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
     }

@@ -52,7 +52,7 @@ namespace UnityEngine
         public string text = string.Empty;
     }
 
-    public enum WrapMode { Default, Once, Loop, PingPong, ClampForever }
+    public enum WrapMode { Default, Once, Loop }
 
     public class AnimationClip : Object
     {
@@ -135,11 +135,7 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction
-    {
-    }
-
-    public class WaitForSeconds : YieldInstruction
+    public class WaitForSeconds
     {
         internal readonly float seconds;
 
