@@ -71,9 +71,8 @@ public static class Program
         buttons = new av[2];
         for (int i = 0; i < 2; i++)
         {
-            buttons[i] = (av)new GameObject("levelButton" + (i + 1)).AddComponent(typeof(av));
+            buttons[i] = Script<av>(new GameObject("levelButton" + (i + 1)));
             buttons[i].gotoLevel = string.Empty + (i + 1);
-            Engine.Wire(buttons[i]);
         }
     }
 
