@@ -81,7 +81,6 @@ public static class Program
         player = new GameObject("dude");
         player.tag = "Player";
         PlatformController controller = Script<PlatformController>(player);
-        controller.jumpSpeed = 40;
 
         scoreKeeper keeper = (scoreKeeper)player.AddComponent(typeof(scoreKeeper));
         keeper.controller = controller;

@@ -23,7 +23,8 @@ public class BadSpriteControl : MonoBehaviour
     {
         scoreKeeper dude; // temp holder for variable
             
-            dude = (scoreKeeper)target.GetComponent(typeof(scoreKeeper));
+            if (target != null)
+                dude = (scoreKeeper)target.GetComponent(typeof(scoreKeeper));
             baddieHitSound.Play();
             health -= damage;
             // Zero or negative health counts as dead, so with the default health of 1 a single hit

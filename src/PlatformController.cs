@@ -218,7 +218,7 @@ public GameObject boosters;
   
  }
           
-	        if( fuel <= 5)
+	        if( fuel <= 5 && canboost)
 	        StartCoroutine(  cantBurn()  );      
       
       
@@ -239,8 +239,9 @@ public GameObject boosters;
 
 		// Apply force from falling and pushing
 		movement += velocity;
-		// Gravity is added again as a constant push, and then the whole sum is scaled by deltaTime
-		// once.
+		// Gravity is added again as a constant push only while resting on the ground, to hold the
+		// controller there; then the whole sum is scaled by deltaTime once.
+		if (character.isGrounded && velocity.y <= 0)
 		movement += Physics.gravity;
 		movement *= Time.deltaTime;
 		

@@ -30,12 +30,12 @@ public class faceAnimations : UnityEngine.MonoBehaviour
         this.faceSprite.DoAnim("wink");
     }
 
-    public virtual void frown()
+    public virtual System.Collections.IEnumerator frown()
     {
         this.faceSprite.DoAnim("frown");
         // Blend mixes the head shake in without stopping the running idle clip.
         this.animationTarget.Blend("shakehead");
-        new UnityEngine.WaitForSeconds(3);
+        yield return new UnityEngine.WaitForSeconds(3);
         this.frownSound.Play();
     }
 

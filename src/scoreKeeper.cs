@@ -309,11 +309,11 @@ public class scoreKeeper : MonoBehaviour
 
     public virtual void multiScore()
     {
-        if (recScore % 1 == 0)
+        if (recScore % 3 == 1)
         {
             show1();
         }
-        if (recScore % 2 == 0)
+        if (recScore % 3 == 2)
         {
             show2();
         }

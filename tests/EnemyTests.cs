@@ -131,7 +131,6 @@ public class EnemyTests : Scene
     public void FeetStompBaddiesAndBounceWhileTheHeadStopsTheJump()
     {
         PlatformController run = Engine.Wire(Player().AddComponent<PlatformController>());
-        run.jumpSpeed = 40;
         BadSpriteControl bad = Baddie(5);
         headbreak feet = Make<headbreak>("feet");
         feet.foot = true;
@@ -151,6 +150,6 @@ public class EnemyTests : Scene
         Engine.Enter(head.gameObject, block);
         float y = run.transform.position.y;
         Engine.Step(1f / 60);
-        Assert.True(run.transform.position.y < y);
+        Assert.InRange(run.transform.position.y - y, 0, run.jumpSpeed / 2 / 60);
     }
 }

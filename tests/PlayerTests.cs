@@ -5,9 +5,7 @@ public class PlayerTests : Scene
 {
     static PlatformController Runner()
     {
-        PlatformController run = Engine.Wire(Player().AddComponent<PlatformController>());
-        run.jumpSpeed = 40;
-        return run;
+        return Engine.Wire(Player().AddComponent<PlatformController>());
     }
 
     [Fact]
@@ -58,6 +56,10 @@ public class PlayerTests : Scene
         }
         Assert.InRange(run.transform.position.y, 15f, 25f);
         Assert.InRange(run.fuel, 98.9f, 99.1f);
+        Engine.Run(1f);
+        float top = run.transform.position.y;
+        Engine.Run(1f);
+        Assert.InRange(run.transform.position.y, top + run.fallspeed - 0.01f, top + run.fallspeed + 0.01f);
 
         PlatformController high = Runner();
         high.transform.position = new Vector3(0, 85, 0);
@@ -77,7 +79,12 @@ public class PlayerTests : Scene
         Engine.Step(1f / 60);
         Assert.False(run.boosters.active);
         Assert.False(run.canboost);
-        Engine.Run(2f);
+        Engine.Run(1f);
+        Assert.True(run.canboost);
+        run.fuel = 2;
+        Engine.Run(0.5f);
+        Assert.False(run.canboost);
+        Engine.Run(1f);
         Assert.True(run.boosters.active);
         Assert.True(run.canboost);
         Assert.True(run.fuel > 5);

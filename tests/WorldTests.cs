@@ -104,6 +104,7 @@ public class WorldTests : Scene
         face.SendMessage("frown");
         Assert.Equal("frown", face.faceSprite.playing);
         Assert.True(face.animationTarget.IsPlaying("shakehead") && face.animationTarget.IsPlaying("idle"));
+        Engine.Run(3f);
         Assert.True(face.frownSound.isPlaying);
         face.SendMessage("oooh");
         Assert.Equal("oooh", face.faceSprite.playing);
